@@ -192,8 +192,8 @@ namespace SocketIOLib.RemoteSign
             StartPosition = FormStartPosition.Manual;
             Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - Width, 0);
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
-            var btnHold = new Button { Text = "보류" };
-            var btnComplete = new Button { Text = "완료" };
+            var btnHold = new Button { Text = "보류", Size = new Size(73, 28) };
+            var btnComplete = new Button { Text = "완료", Size = new Size(73, 28) };
             btnHold.Click += (s, e) => Hold();
             btnComplete.Click += (s, e) => Complete();
             buttons.Controls.AddRange(new Control[] { btnHold, btnComplete });
