@@ -109,12 +109,16 @@ namespace FarPoint.Win.Spread
             else Invalidate();
         }
 
+        /// <summary>The active cell's rectangle, counted from the viewport's top row.</summary>
+        internal Rectangle ActiveCellRectangle() =>
+            new Rectangle(ActiveSheet.ActiveColumnIndex * SheetView.ColumnWidth,
+                (ActiveSheet.ActiveRowIndex - _topRow) * SheetView.RowHeight, SheetView.ColumnWidth, SheetView.RowHeight);
+
         protected override void OnPaint(PaintEventArgs e)
         {
             var sv = ActiveSheet;
             sv.Paint(e.Graphics, _topRow, 0, sv.RowCount - _topRow, sv.ColumnCount);
-            e.Graphics.DrawRectangle(Pens.Black, sv.ActiveColumnIndex * SheetView.ColumnWidth,
-                (sv.ActiveRowIndex - _topRow) * SheetView.RowHeight, SheetView.ColumnWidth, SheetView.RowHeight);
+            e.Graphics.DrawRectangle(Pens.Black, ActiveCellRectangle());
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)

@@ -31,12 +31,6 @@ namespace pelnodexModComSpread
     public static class modComSpread
     {
         /// <summary>The active cell's rectangle in the picture that SaveImage draws from the viewport's top row.</summary>
-        public static Rectangle GetCellRangeRectangle(FpSpread spread)
-        {
-            var sv = spread.ActiveSheet;
-            return new Rectangle(sv.ActiveColumnIndex * SheetView.ColumnWidth,
-                (sv.ActiveRowIndex - spread.GetViewportTopRow(0)) * SheetView.RowHeight,
-                SheetView.ColumnWidth, SheetView.RowHeight);
-        }
+        public static Rectangle GetCellRangeRectangle(FpSpread spread) => spread.ActiveCellRectangle();
     }
 }
