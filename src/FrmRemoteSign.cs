@@ -143,7 +143,7 @@ namespace garbeLor
         }
         public void SetError(EventException ex)
         {
-            Invoke(new Action(() => 
+            MainInvoke(new Action(() => 
             {
                 this.gctrlError.Visible = true;
                 this.gctrlError.Text = ex.ExType.ToString();
@@ -161,6 +161,8 @@ namespace garbeLor
         }
         private void txtRoom_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
+            // 연결 전에는 주소가 비어 있어 복사할 것이 없다.
+            if (string.IsNullOrEmpty(this.txtUrl.Text)) return;
             var count = this.AlertControl1.AutoFormDelay;
             DelayCallback(new Action(() => 
             {
@@ -200,8 +202,8 @@ namespace garbeLor
 
 
         /// <summary>
-        /// Polls the controller every 500 ms and stops on the first tick whose HandleSharing result
-        /// is false.
+        /// Polls the controller 500 ms after each share ends and stops on the first tick whose
+        /// HandleSharing result is false.
         /// </summary>
         private void StartTimer()
         {
@@ -209,12 +211,20 @@ namespace garbeLor
 
             _sharingTimer = new Timer { Interval = 500 };
             _sharingTimer.Start();
-            _sharingTimer.Tick += async (_,__) =>
+            _sharingTimer.Tick += async (sender,__) =>
             {
+                // Stopped while a share runs; a timer replaced or cleared meanwhile is left alone.
+                var timer = (Timer)sender;
+                timer.Stop();
                 var result = await _cont.HandleSharing();
+                if (timer != _sharingTimer) return;
                 if (!result)
                 {
                     ClearTimer();
+                }
+                else
+                {
+                    timer.Start();
                 }
             };
         }

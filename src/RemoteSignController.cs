@@ -93,8 +93,8 @@ namespace garbeLor
         {
             if (_sock == null) return false;
             // The completion source carries the result out of the async lambda posted to the
-            // spread's UI thread; Invoke returns once the lambda reaches its first await, so the
-            // method waits on tcs.Task instead.
+            // spread's UI thread; Invoke returns the lambda's task once it reaches its first await,
+            // and awaiting that task brings an exception thrown in the lambda to the catch below.
             var tcs = new TaskCompletionSource<bool>();
             try
             {
@@ -106,7 +106,7 @@ namespace garbeLor
                     if (result.Status != "join") return false;
                 }
 
-                _targetSpr.Invoke(new Action(async () =>
+                await (Task)_targetSpr.Invoke(new Func<Task>(async () =>
                 {
                     int topRow = _targetSpr.GetViewportTopRow(0);
                     // Ten rows below the viewport are added so the device sees a little past the
@@ -124,11 +124,12 @@ namespace garbeLor
                         }
                         var rect = modComSpread.GetCellRangeRectangle(_targetSpr);
                         using (var gp = Graphics.FromImage(bmp))
+                        using (var pen = new Pen(Brushes.Red, 3.0f))
                         {
                             // The red frame marks the cell range rectangle returned by
                             // modComSpread so the signer can see which part of the form is
                             // current.
-                            gp.DrawRectangle(new Pen(Brushes.Red, 3.0f), rect);
+                            gp.DrawRectangle(pen, rect);
                         }
 
                         // The socket is checked again because Dispose can clear it between the

@@ -48,6 +48,15 @@ namespace garbeLor.Tests
             Clipboard.SetText("x");
             copy.PerformClick();
             Assert.Equal("x", Clipboard.GetText());
+
+            // A window shown before its controller has no address yet: copying it breaks nothing.
+            var early = new FrmRemoteSign();
+            early.Show(main);
+            var earlyCopy = early.txtUrl.Controls.OfType<Button>().Single();
+            earlyCopy.PerformClick();
+            new RemoteSignController(early, main.spread, false);
+            earlyCopy.PerformClick();
+            Assert.Equal(early.txtUrl.Text, Clipboard.GetText());
         });
 
         [Fact]
