@@ -101,9 +101,11 @@ namespace garbeLor.Tests
                 catch (UnauthorizedAccessException) { return false; }
             });
 
+            // The start can finish before PerformClick returns, so the disabling is watched for.
+            var disabled = false;
+            frm.btnStartClient.EnabledChanged += (s, e) => disabled |= !frm.btnStartClient.Enabled;
             frm.btnStartClient.PerformClick();
-            Assert.False(frm.btnStartClient.Enabled);
-            await Until(() => frm.btnStartClient.Enabled, "client started");
+            await Until(() => disabled && frm.btnStartClient.Enabled, "client started");
             Assert.True(Running());
             frm.btnCloseClient.PerformClick();
             await Until(() => !Running(), "client closed");

@@ -47,6 +47,8 @@ namespace garbeLor.Tests
             var drawing = (Bitmap)await signed.Task;
             Assert.True(HasDark(drawing, new Rectangle(140, 90, 20, 20)));
             Assert.Equal(0, drawing.GetPixel(1, 1).A);
+            // Listeners hear of the signature before it is put into the cell.
+            await Until(() => main.spread.ActiveSheet.Cells[SignRow, SignColumn].Value is Bitmap, "signature in the cell");
             var cellImage = (Bitmap)main.spread.ActiveSheet.Cells[SignRow, SignColumn].Value;
             Assert.Equal(Color.White.ToArgb(), cellImage.GetPixel(1, 1).ToArgb());
 
