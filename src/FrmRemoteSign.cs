@@ -249,7 +249,7 @@ namespace garbeLor
         {
             // Polling is stopped before the controller is told the form is closing, so no further
             // tick calls into it.
-            _sharingTimer?.Dispose();
+            ClearTimer();
             _cont.HandleFormDisposed();
         }
 
