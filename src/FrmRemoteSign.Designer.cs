@@ -207,7 +207,7 @@ namespace garbeLor
 			this.txtUrl.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, "", null, superToolTip1, DevExpress.Utils.ToolTipAnchor.Default)});
 			this.txtUrl.Properties.ReadOnly = true;
-			this.txtUrl.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtRoom_Properties_ButtonClick);
+			this.txtUrl.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtUrl_Properties_ButtonClick);
 			this.txtUrl.Size = new System.Drawing.Size(143, 28);
 			this.txtUrl.TabIndex = 11;
 			// 

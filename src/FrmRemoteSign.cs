@@ -159,7 +159,7 @@ namespace garbeLor
             if (result)
                 StartTimer();
         }
-        private void txtRoom_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void txtUrl_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // 연결 전에는 주소가 비어 있어 복사할 것이 없다.
             if (string.IsNullOrEmpty(this.txtUrl.Text)) return;
