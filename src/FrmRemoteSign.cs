@@ -163,13 +163,12 @@ namespace garbeLor
         {
             // 연결 전에는 주소가 비어 있어 복사할 것이 없다.
             if (string.IsNullOrEmpty(this.txtUrl.Text)) return;
-            var count = this.AlertControl1.AutoFormDelay;
             DelayCallback(new Action(() => 
             {
                 Clipboard.SetText(txtUrl.Text);
                 this.AlertControl1.Show(this);
 
-            }), count);
+            }), this.AlertControl1.AutoFormDelay);
         }
         private bool _called;
         /// <summary>
